@@ -1,0 +1,9 @@
+using MediatR;
+
+namespace Ixdalin.OSSSO.Domain.Events
+{
+    public abstract class OsoDomainEvent : INotification
+    {
+
+    }
+}

@@ -1,0 +1,6 @@
+namespace Ixdalin.OSSSO.Domain.Events
+{
+    public class UpdaterRemovedDomainEvent : UpdaterDomainEvent
+    {
+    }
+}

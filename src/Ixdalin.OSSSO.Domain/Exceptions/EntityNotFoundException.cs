@@ -1,0 +1,9 @@
+namespace Ixdalin.OSSSO.Domain.Exceptions
+{
+    public class EntityNotFoundException : DomainException
+    {
+        public EntityNotFoundException(string message)
+            : base(400, message)
+        { }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Ixdalin.OSSSO.Domain.Exceptions
+{
+    public class LicenseExceededException : DomainException
+    {
+        public LicenseExceededException(string message)
+            : base(400, message)
+        { }
+    }
+}
