@@ -1,0 +1,6 @@
+namespace Ixdalin.OSSSO.Domain.Common
+{
+    public interface IAggregateRoot
+    {
+    }
+}
