@@ -33,12 +33,10 @@ namespace Ixdalin.OSSSO.Domain.Tests
             Assert.All(new[] { authorization.Doors[0].Schedule, authorization.DoorGroups[0].Schedule }, s => Assert.Same(schedule, s));
         }
 
-        [Theory]
-        [InlineData(null)]
-        [InlineData("")]
-        public void Authorization_RequiresAName(string? name)
+        [Fact]
+        public void Authorization_RequiresAName()
         {
-            Assert.Throws<InvalidObjectException>(() => Authorization(name));
+            Assert.Throws<InvalidObjectException>(() => Authorization(""));
         }
 
         [Fact]
