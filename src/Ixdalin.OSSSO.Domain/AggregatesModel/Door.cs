@@ -94,11 +94,11 @@ namespace Ixdalin.OSSSO.Domain.AggregatesModel
             var updatedDoorGroups = doorGroups.ToList();
             var updatedDoorGroupsOssSoIds = updatedDoorGroups.Select(x => x.OssSoId).ToList();
 
-            foreach (var doorGroupId in DoorGroupDoors.Select(x => x.DoorGroup.OssSoId).ToList())
+            foreach (var doorGroupOssSoId in DoorGroupDoors.Select(x => x.DoorGroup.OssSoId).ToList())
             {
-                if (!updatedDoorGroupsOssSoIds.Contains(doorGroupId))
+                if (!updatedDoorGroupsOssSoIds.Contains(doorGroupOssSoId))
                 {
-                    DoorGroupDoors.RemoveAll(x => x.DoorGroup.OssSoId == doorGroupId);
+                    DoorGroupDoors.RemoveAll(x => x.DoorGroup.OssSoId == doorGroupOssSoId);
                 }
             }
 
@@ -106,8 +106,7 @@ namespace Ixdalin.OSSSO.Domain.AggregatesModel
 
             foreach (var doorGroup in updatedDoorGroups)
             {
-                var doorGroupId = doorGroup.OssSoId;
-                if (!currentDoorGroupsOssSoIds.Contains(doorGroupId))
+                if (!currentDoorGroupsOssSoIds.Contains(doorGroup.OssSoId))
                 {
                     DoorGroupDoors.Add(new DoorGroupDoor
                     {
